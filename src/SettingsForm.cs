@@ -14,8 +14,6 @@ using LanraTec.Common.Settings;
 using LanraTec.Data.Core;
 using LanraTec.Data.Data;
 using LanraTec.Models;
-using LanraTec.Models.Core;
-using LanraTec.Models.Data;
 using LanraTec.Models.Enumerations;
 
 namespace LanraTec.Forms
@@ -257,6 +255,7 @@ namespace LanraTec.Forms
                 PracticeTokenTextBox.Focus();
                 return false;
             }
+            _desktopSettings.PracticeToken = PracticeTokenTextBox.Text;
             return true;
         }
 
@@ -318,6 +317,9 @@ namespace LanraTec.Forms
                 PracticeTokenTextBox.Text = _desktopSettings.PracticeToken;
                 CheckPracticeToken();
             }
+            HL7ImportFolderTextBox.Text = _desktopSettings.HL7ImportFolder;
+            HL7ImportFolderLabel.Visible = HL7ImportFolderTextBox.Visible = SelectHL7FolderButton.Visible =
+                _services.Application == Applications.Hl7Utility;
             // Only the Desktop application has practitioner settings; elsewhere
             // _practitionerSettings stays null and UpdateSettings skips the practitioner part.
             if (_services.Application != Applications.Desktop)
@@ -611,7 +613,7 @@ namespace LanraTec.Forms
             EnvironmentComboBox.CausesValidation = false;
             EnvironmentComboBox.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             EnvironmentComboBox.ItemHeight = 23;
-            EnvironmentComboBox.Items.AddRange(new object[] { "Production", "Testing", "Development" });
+            EnvironmentComboBox.Items.AddRange(new object[] { "Production", "Testing" });
             EnvironmentComboBox.Location = new Point(146, 51);
             EnvironmentComboBox.Margin = new Padding(3, 10, 3, 3);
             EnvironmentComboBox.MaxDropDownItems = 10;
