@@ -95,13 +95,21 @@ namespace LanraTec.Forms.Tests
             Assert.True(condition());
         }
 
-        public static void Sql(string sql)
+        public static object Sql(string sql)
         {
             using (var connection = new MySqlConnection(Connection))
             {
                 connection.Open();
-                new MySqlCommand(sql, connection).ExecuteNonQuery();
+                return new MySqlCommand(sql, connection).ExecuteScalar();
             }
+        }
+
+        /// <summary>Two practices and two practitioners; no practitioner recorded for the reports.</summary>
+        public static void ResetDatabase()
+        {
+            Sql("DELETE FROM practices; DELETE FROM practitioners; DELETE FROM report_settings;" +
+                "INSERT INTO practices VALUES (1, 'Alpha Clinic', 'BEST PRACTICE'), (2, 'Beta Clinic', 'Medical Director');" +
+                "INSERT INTO practitioners VALUES (1, 'Ann Archer'), (2, 'Bob Baker');");
         }
 
         void AnswerOpenDialogs(object sender, EventArgs e)
@@ -112,7 +120,15 @@ namespace LanraTec.Forms.Tests
                     continue;
                 var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(((string)text?.GetValue(form) ?? form.Text).Trim());
-                (_answers.Count > 0 ? _answers.Dequeue() : Press(DialogResult.Cancel))(form);
+                try
+                {
+                    (_answers.Count > 0 ? _answers.Dequeue() : Press(DialogResult.Cancel))(form);
+                }
+                catch (Exception exception)
+                {
+                    Messages.Add("The answer failed: " + exception.Message);
+                    form.DialogResult = DialogResult.Cancel;
+                }
             }
         }
 
