@@ -45,13 +45,12 @@ namespace LanraTec.Forms.Tests
             return new ApplicationServices(application, Folder);
         }
 
-        public Dialog Open(Applications application = Applications.Desktop)
+        public void Open(Applications application = Applications.Desktop)
         {
             Form?.Dispose();
             Form = new SettingsForm(Services(application));
             Form.Show();
             Application.DoEvents();
-            return this;
         }
 
         public T Get<T>(string name) where T : Control
