@@ -401,7 +401,7 @@ namespace LanraTec.Forms
                     return false;
                 }
             }
-            else if (_desktopSettings.PracticeID != _practice.Id)
+            else if (_services.DesktopSettings.PracticeID != _practice.Id)
             {
                 if (MetroMessageBox.Show(this,
                     "\nAre you sure that you want to select \"" + _practice.Name + "\" as the practice?\n\nIMPORTANT: The correct practice must be selected before using this software.",
@@ -412,7 +412,7 @@ namespace LanraTec.Forms
                     return false;
                 }
                 _desktopSettings.UpdatePractice(_practice);
-                _services.Reports.Value.UpdatePractitionerID(_practice.Id);
+                _services.Reports.Value.UpdatePractitionerID(_services.PractitionerSettings.PractitionerId);
             }
 
             // The HL7 import folder is required only for the HL7 utility; elsewhere an empty

@@ -34,7 +34,7 @@ namespace LanraTec.Forms.Tests
             ResetDatabase();
             using (var dialog = new Dialog())
             {
-                dialog.Services().SaveSettings(new DesktopSettings { Connection = Connection, PracticeToken = PracticeTokenTests.TokenOfPractice1 });
+                dialog.Services().SaveSettings(new DesktopSettings { Connection = Connection, PracticeToken = PracticeTokenTests.TokenOfPractice1, PracticeID = 1 });
                 dialog.Open();
                 var button = dialog.Get<MetroButton>("BestPracticeThirdPartyButton");
                 dialog.Get<MetroTabControl>("SettingsTabControl").SelectTab("ConnectionTabPage");

@@ -53,17 +53,24 @@ namespace LanraTec.Forms.Tests
             using (var dialog = new Dialog())
             {
                 dialog.Services().SaveSettings(new DesktopSettings { Connection = Connection });
+                dialog.Services().SaveSettings(new PractitionerSettings { PractitionerId = 2, PractitionerName = "Bob Baker" });
                 dialog.Open();
                 dialog.Get<MetroTextBox>("PracticeTokenTextBox").Text = TokenOfPractice1;
                 dialog.Click("PracticeTextBoxButton");
                 dialog.Click("OkButton", Press(DialogResult.No));
-                Assert.Single(dialog.Messages);
+                Assert.StartsWith("Are you sure that you want to select \"Alpha Clinic\" as the practice?", dialog.Messages[0]);
+                Assert.Equal(DialogResult.None, dialog.Form.DialogResult);
+                Assert.Equal(0, dialog.Services().DesktopSettings.PracticeID);
+
+                dialog.Click("OkButton", Press(DialogResult.Yes));
+                Assert.Equal(2, dialog.Messages.Count);
                 Assert.Equal(1, dialog.Services().DesktopSettings.PracticeID);
+                Assert.Equal(2, Sql("SELECT practitioner_id FROM report_settings"));
 
                 dialog.Open();
                 Assert.Equal(TokenOfPractice1, dialog.Get<MetroTextBox>("PracticeTokenTextBox").Text);
                 Assert.Equal("Alpha Clinic", dialog.Get<MetroTextBox>("PracticeNameTextBox").Text);
-                Assert.Single(dialog.Messages);
+                Assert.Equal(2, dialog.Messages.Count);
             }
         }
     }
