@@ -164,9 +164,9 @@ namespace LanraTec.Forms
                 PractitionerComboBox.Cursor = Cursors.Hand;
                 return;
             }
-            // Called with null before any fetch: only the saved practitioner is listed, so the
-            // current choice shows without a server call.
-            if (practitioners == null && _practitionerSettings.PractitionerId > 0)
+            // Called with null before any fetch, or when the fetch finds none: only the saved
+            // practitioner is listed, so the current choice shows without a server call.
+            if ((practitioners == null || !practitioners.Any()) && _practitionerSettings.PractitionerId > 0)
                 PractitionerComboBox.Items.Add(new PractitionerModel
                 {
                     Id = _practitionerSettings.PractitionerId,

@@ -44,6 +44,16 @@ namespace LanraTec.Forms.Tests
                 combo.DroppedDown = true;
                 Until(() => combo.Items.Count == 3);
                 Assert.Equal(new[] { "Select Practitioners", "Ann Archer", "Bob Baker" }, Names(combo));
+
+                Sql("DELETE FROM practitioners");
+                services.SaveSettings(new PractitionerSettings { PractitionerId = 2, PractitionerName = "Bob Baker" });
+                dialog.Open();
+                combo = dialog.Get<MetroComboBox>("PractitionerComboBox");
+                combo.DroppedDown = true;
+                Assert.Equal(Cursors.WaitCursor, combo.Cursor);
+                Until(() => combo.Cursor == Cursors.Hand);
+                Assert.Equal(new[] { "Bob Baker" }, Names(combo));
+                Assert.Equal(2, ((PractitionerModel)combo.SelectedItem).Id);
                 Assert.Empty(dialog.Messages);
             }
         }
