@@ -106,7 +106,7 @@ namespace LanraTec.Forms
 
         void PracticeTokenButtonClicked(object sender, EventArgs e)
         {
-            CheckPracticeToken();
+            FormUtilities.Execute(this, () => CheckPracticeToken(), true, _services);
         }
 
         void OkButtonClick(object sender, EventArgs e)
@@ -315,7 +315,7 @@ namespace LanraTec.Forms
             if (!string.IsNullOrEmpty(_desktopSettings.PracticeToken))
             {
                 PracticeTokenTextBox.Text = _desktopSettings.PracticeToken;
-                CheckPracticeToken();
+                FormUtilities.Execute(this, () => CheckPracticeToken(), true, _services);
             }
             HL7ImportFolderTextBox.Text = _desktopSettings.HL7ImportFolder;
             HL7ImportFolderLabel.Visible = HL7ImportFolderTextBox.Visible = SelectHL7FolderButton.Visible =

@@ -84,13 +84,22 @@ namespace LanraTec.Forms.Tests
         {
             using (var dialog = new Dialog())
             {
-                dialog.Services().SaveSettings(new DesktopSettings { Connection = "Server=127.0.0.1;Port=1;Database=none" });
+                dialog.Services().SaveSettings(new DesktopSettings
+                {
+                    Connection = "Server=127.0.0.1;Port=1;Database=none",
+                    PracticeToken = PracticeTokenTests.TokenOfPractice1
+                });
                 dialog.Open();
+                Assert.Contains("Unable to connect", dialog.Messages[0]);
+                Assert.True(dialog.Get<MetroButton>("DatabaseButton").Enabled);
+                dialog.Click("PracticeTextBoxButton");
+                Assert.Contains("Unable to connect", dialog.Messages[1]);
+
                 var combo = dialog.Get<MetroComboBox>("PractitionerComboBox");
                 combo.DroppedDown = true;
-                Until(() => dialog.Messages.Count == 1 && combo.Cursor == Cursors.Hand);
+                Until(() => dialog.Messages.Count == 3 && combo.Cursor == Cursors.Hand);
 
-                Assert.Contains("Unable to connect", dialog.Messages[0]);
+                Assert.Contains("Unable to connect", dialog.Messages[2]);
                 Assert.Equal(new[] { "No Practitioners Available" }, Names(combo));
                 Assert.True(dialog.Form.Visible);
             }
