@@ -431,9 +431,6 @@ namespace LanraTec.Forms
             // Parsing ignores case and throws for text that is not a CodeEnvironment member.
             _desktopSettings.Environment = (CodeEnvironment)Enum.Parse(typeof(CodeEnvironment), EnvironmentComboBox.Text, true);
             _desktopSettings.HL7ImportFolder = HL7ImportFolderTextBox.Text;
-            // Desktop settings are saved here, before the practitioner prompts below, so a later
-            // return of false keeps the dialog open with these values already persisted.
-            _services.SaveSettings(_desktopSettings);
 
             if (_practitionerSettings != null)
             {
@@ -470,6 +467,8 @@ namespace LanraTec.Forms
                 }
                 _services.SaveSettings(_practitionerSettings);
             }
+            // Saved only once every prompt has passed, so Cancel after a prompt discards the edits.
+            _services.SaveSettings(_desktopSettings);
             return true;
         }
 
@@ -1019,7 +1018,7 @@ namespace LanraTec.Forms
             ApiNumericUpDown.Enabled = false;
             ApiNumericUpDown.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             ApiNumericUpDown.Location = new Point(209, 178);
-            ApiNumericUpDown.Maximum = 65353;
+            ApiNumericUpDown.Maximum = 65535;
             ApiNumericUpDown.Name = "ApiNumericUpDown";
             ApiNumericUpDown.Size = new Size(80, 25);
             ApiNumericUpDown.TabIndex = 9;
