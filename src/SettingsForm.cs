@@ -211,8 +211,7 @@ namespace LanraTec.Forms
         {
             // A result that is not a List<PractitionerModel> becomes null and shows "No
             // Practitioners Available".
-            var practitioners = args.Result as List<PractitionerModel>;
-            AddPractitioners(practitioners);
+            AddPractitioners(args.Result as List<PractitionerModel>);
         }
 
 
@@ -417,7 +416,7 @@ namespace LanraTec.Forms
 
             // The HL7 import folder is required only for the HL7 utility; elsewhere an empty
             // folder is saved as is.
-            if (_services.Application == Common.Enumerations.Applications.Hl7Utility)
+            if (_services.Application == Applications.Hl7Utility)
                 if (string.IsNullOrEmpty(HL7ImportFolderTextBox.Text))
                 {
                     MetroMessageBox.Show(this,
