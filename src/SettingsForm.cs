@@ -164,9 +164,10 @@ namespace LanraTec.Forms
                 PractitionerComboBox.Cursor = Cursors.Hand;
                 return;
             }
+            var noPractitioners = practitioners == null || !practitioners.Any();
             // Called with null before any fetch, or when the fetch finds none: only the saved
             // practitioner is listed, so the current choice shows without a server call.
-            if ((practitioners == null || !practitioners.Any()) && _practitionerSettings.PractitionerId > 0)
+            if (noPractitioners && _practitionerSettings.PractitionerId > 0)
                 PractitionerComboBox.Items.Add(new PractitionerModel
                 {
                     Id = _practitionerSettings.PractitionerId,
@@ -178,13 +179,13 @@ namespace LanraTec.Forms
                 PractitionerComboBox.Items.Add(new PractitionerModel
                 {
                     Id = 0,
-                    Name = practitioners == null || !practitioners.Any()
+                    Name = noPractitioners
                         ? "No Practitioners Available"
                         : "Select Practitioners"
                 });
             // With nothing loaded, _loadedPractitioners stays false so the next drop-down tries
             // the fetch again.
-            if (practitioners == null || !practitioners.Any())
+            if (noPractitioners)
             {
                 PractitionerComboBox.SelectedIndex = 0;
                 PractitionerComboBox.Cursor = Cursors.Hand;
